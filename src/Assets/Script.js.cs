@@ -189,7 +189,6 @@ public class GUIManager : UnityEngine.MonoBehaviour {
     public virtual void Start()
     {
         int num = 0;
-        UnityEngine.PlayerPrefs.DeleteAll();
         if (UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 2 || UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 3 || UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 4 || UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 5)
         {
             tapHere_Obj_1.GetComponent<UnityEngine.Renderer>().enabled = true;

@@ -53,9 +53,9 @@ public class GameSaver : MonoBehaviour
 		{
 			for(int s = 0, sValue = (GameObject.FindGameObjectsWithTag("BonusCoin") as GameObject[]).Length; s < sValue; s++)
 			{
-				PlayerPrefs.SetInt("BonusSilver_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("BonusSilver_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusCoin")[(s)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("BonusSilver_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusCoin")[(s)].transform.rotation);
+				PlayerPrefs.SetInt("Silver_Coin_Count", countObjects);
+				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("Silver_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusCoin")[(s)].transform.position);
+				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("Silver_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusCoin")[(s)].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
@@ -65,9 +65,9 @@ public class GameSaver : MonoBehaviour
 		{
 			for(int z = 0, zValue = (GameObject.FindGameObjectsWithTag("BonusXP15") as GameObject[]).Length; z < zValue; z++)
 			{
-				PlayerPrefs.SetInt("BonusXP15_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("BonusXP15_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXP15")[(z)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("BonusXP15_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXP15")[(z)].transform.rotation);
+				PlayerPrefs.SetInt("XP15_Coin_Count", countObjects);
+				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("XP15_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXP15")[(z)].transform.position);
+				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("XP15_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXP15")[(z)].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
@@ -77,9 +77,9 @@ public class GameSaver : MonoBehaviour
 		{
 			for(int ax = 0, axValue = (GameObject.FindGameObjectsWithTag("BonusXp30") as GameObject[]).Length; ax < axValue; ax++)
 			{
-				PlayerPrefs.SetInt("BonusXP30Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("BonusXP30Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXp30")[(ax)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("BonusXP30Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXp30")[(ax)].transform.rotation);
+				PlayerPrefs.SetInt("XP30_Coin_Count", countObjects);
+				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("XP30_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXp30")[(ax)].transform.position);
+				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("XP30_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXp30")[(ax)].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
