@@ -153,6 +153,7 @@ public static class Scenes
         GameObject tray = Add("Tray", 0, -2, -21);
         Box(tray, 24, 2, 6, true);
         Coin_Donater donater = tray.AddComponent<Coin_Donater>();
+        Add("AppStore", 0, 0, 0).AddComponent<AppStore>();
 
         for (int i = 0; i < 6; i++)
         {

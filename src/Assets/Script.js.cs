@@ -1209,6 +1209,11 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                     }
                 }
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 60, sh / 5, sw / 6, sw / 6), coin_shop_texture);
+                if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 60, sh / 5, sw / 6, sw / 6), string.Empty, UnityEngine.GUIStyle.none))
+                {
+                    coinShopButton_Clicked = true;
+                    menuButton_Clicked = false;
+                }
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 3, sh / 1.6f, sw / 2.9f, sh / 10), special_coins_button);
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 3, sh / 1.6f, sw / 2.7f, sh / 10), string.Empty, UnityEngine.GUIStyle.none))
                 {
