@@ -225,6 +225,7 @@ public class Coin_Donater : MonoBehaviour
                 Quaternion.identity);
             }
 
+            j = 0;
             lessNumberOfChancesForCoinShower = UnityEngine.Random.Range(0, 10);
             if ((lessNumberOfChancesForCoinShower == 4) || (lessNumberOfChancesForCoinShower == 7))
             {
