@@ -55,18 +55,18 @@ static class Play
         return GameObject.FindGameObjectsWithTag(tag).Length;
     }
 
-    // A copy of the prefab put on the board, moving at vz along z.
-    public static GameObject Put(GameObject prefab, float x, float z, float vz = 0)
+    // A copy of the prefab put on the board, moving at vx, vz.
+    public static GameObject Put(GameObject prefab, float x, float z, float vx = 0, float vz = 0)
     {
         GameObject piece = (GameObject)UnityEngine.Object.Instantiate(prefab, new Vector3(x, 0, z), Quaternion.identity);
-        piece.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, vz);
+        piece.GetComponent<Rigidbody>().velocity = new Vector3(vx, 0, vz);
         return piece;
     }
 
     // Carried into the tray in the next frames.
     public static GameObject Win(GameObject prefab, float x = 0)
     {
-        GameObject piece = Put(prefab, x, -17.9f, -5);
+        GameObject piece = Put(prefab, x, -17.9f, 0, -5);
         Engine.Wait(0.1f);
         return piece;
     }

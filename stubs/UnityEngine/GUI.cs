@@ -104,12 +104,16 @@ namespace UnityEngine
             return true;
         }
 
+        // The slider's thumb is this wide: a click within half of it from an end gives that end's value.
+        const float Thumb = 10;
+
         public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
         {
             if (Take(position))
             {
                 Rect placed = Place(position);
-                value = leftValue + (click.Value.x - placed.x) / placed.width * (rightValue - leftValue);
+                float along = (click.Value.x - placed.x - Thumb / 2) / (placed.width - Thumb);
+                value = leftValue + System.Math.Max(0, System.Math.Min(1, along)) * (rightValue - leftValue);
                 click = null;
             }
             Engine.Draw("slider", value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture), Place(position));
