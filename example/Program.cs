@@ -8,7 +8,7 @@ using UnityEngine;
 
 public static class Program
 {
-    const string Commands = "commands: tap X Y | shake | wait SECONDS | offline | online | quit";
+    const string Commands = "commands: tap X Y | drag X1 Y1 X2 Y2 | shake | wait SECONDS | offline | online | quit";
 
     public static void Main(string[] args)
     {
@@ -25,7 +25,7 @@ public static class Program
                 continue;
             }
             Console.WriteLine("> " + line.Trim());
-            float x, y;
+            float x, y, x2, y2;
             if (words[0] == "quit" && words.Length == 1)
             {
                 break;
@@ -33,6 +33,10 @@ public static class Program
             else if (words[0] == "tap" && words.Length == 3 && Number(words[1], out x) && Number(words[2], out y))
             {
                 Engine.Tap(x, y);
+            }
+            else if (words[0] == "drag" && words.Length == 5 && Number(words[1], out x) && Number(words[2], out y) && Number(words[3], out x2) && Number(words[4], out y2))
+            {
+                Engine.Drag(x, y, x2, y2);
             }
             else if (words[0] == "shake" && words.Length == 1)
             {

@@ -4,11 +4,11 @@ using Xunit;
 // Job 11: the prizes screen.
 public class PrizeTests
 {
-    static GUIManager OpenPrizes()
+    static GUIManager OpenPrizes(int gift = 25, string name = "RedMiniCastle")
     {
         GUIManager gui = Play.Game();
-        Play.Win(gui.gameobject_gift[25]);
-        Assert.Equal("RedMiniCastle", gui.gameobject_gift[25].name);
+        Play.Win(gui.gameobject_gift[gift]);
+        Assert.Equal(name, gui.gameobject_gift[gift].name);
         Engine.Tap(560, 60);
         Engine.Wait(0.02f);
         return gui;
@@ -51,5 +51,24 @@ public class PrizeTests
         int coins = gui.coins_available;
         Play.Slot(3);
         Assert.Equal(coins - 1, gui.coins_available);
+    }
+
+    [Fact]
+    public void APrizeFurtherDownIsReachedByDraggingTheListAndSold()
+    {
+        GUIManager gui = OpenPrizes(9, "RedChalice");
+        int coins = gui.coins_available;
+        Assert.False(Play.Shows("texture objChalice_Tex0 @ 28,96 107x160"));
+
+        Engine.Drag(320, 850, 320, 50);
+        Engine.Drag(320, 850, 320, 50);
+        Assert.True(Play.Shows("texture objChalice_Tex0 @ 28,96 107x160"));
+        Engine.Wait(1);
+        Assert.True(Play.Shows("texture objChalice_Tex0 @ 28,96 107x160"));
+
+        Engine.Tap(80, 170);
+        Engine.Tap(420, 785);
+        Assert.Equal(coins + 7, gui.coins_available);
+        Assert.Equal(0, gui.objChalice_Scores[0]);
     }
 }

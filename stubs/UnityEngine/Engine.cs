@@ -81,6 +81,19 @@ namespace UnityEngine
             Frame();
         }
 
+        // One finger put down at (x1, y1) and moved to (x2, y2), GUI coordinates: a frame with the touch
+        // Began, one with it Moved (its delta in touch coordinates, y up), one with it Ended at rest. No click.
+        public static void Drag(float x1, float y1, float x2, float y2)
+        {
+            Vector2 end = new Vector2(x2, Screen.height - y2);
+            Input.current = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2(x1, Screen.height - y1) } };
+            Frame();
+            Input.current = new[] { new Touch { phase = TouchPhase.Moved, position = end, deltaPosition = new Vector2(x2 - x1, y1 - y2), deltaTime = FrameTime } };
+            Frame();
+            Input.current = new[] { new Touch { phase = TouchPhase.Ended, position = end } };
+            Frame();
+        }
+
         // One frame in which the device is shaken.
         public static void Shake()
         {

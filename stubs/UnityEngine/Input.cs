@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (not Unity itself): the touch screen and the accelerometer, fed by
-// the host: a tap is one touch (Began) for one frame, a shake an acceleration of magnitude 4.
+// the host: a tap is one touch (Began) for one frame, a drag one touch Began, Moved and Ended in three
+// frames, a shake an acceleration of magnitude 4.
 namespace UnityEngine
 {
     public enum TouchPhase
