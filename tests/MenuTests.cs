@@ -12,7 +12,7 @@ public class MenuTests
         Engine.TakeEvents();
 
         Engine.Tap(335, 300);
-        Assert.InRange(AudioListener.volume, 20, 21);
+        Assert.InRange(AudioListener.volume, 0.51f, 0.52f);
         Engine.Tap(177, 300);
         Assert.Equal(0, AudioListener.volume);
 

@@ -1195,7 +1195,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                 }
                 else
                 {
-                    UnityEngine.AudioListener.volume = volumebar;
+                    UnityEngine.AudioListener.volume = volumebar / 40;
                 }
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 5.5f, sh / 4.2f, sw / 10, sh / 15), disable_sound_texture);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 1.31f, sh / 4.2f, sw / 10, sh / 15), enable_sound_texture);
