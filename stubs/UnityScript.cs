@@ -1,18 +1,6 @@
-// Stand-in for UnityScript's runtime (Boo.Lang and UnityScript.Lang), which the decompiled scripts
-// call and no package registry serves: the two members they use.
+// Stand-in for UnityScript's runtime (UnityScript.Lang), which GUIManager calls and no package
+// registry serves: the one member it uses.
 using System.Globalization;
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        // UnityScript's "+" of a string and any value: the two joined as text.
-        public static string op_Addition(string lhs, object rhs)
-        {
-            return lhs + System.Convert.ToString(rhs, CultureInfo.InvariantCulture);
-        }
-    }
-}
 
 namespace UnityScript.Lang
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class GameSaver : MonoBehaviour
@@ -11,18 +9,18 @@ public class GameSaver : MonoBehaviour
 	public virtual void OnApplicationQuit()
 	{
 		
-		PlayerPrefs.SetInt("Coins_Available", System.Convert.ToInt32(gui_manager_ref.coins_available));
-		PlayerPrefs.SetInt("Game_Level", System.Convert.ToInt32(GUIManager.game_level));
-		PlayerPrefs.SetInt("Coins_Drop_At_Exact_Location", System.Convert.ToInt32(gui_manager_ref.coin_drop_at_exact_location));
-		PlayerPrefs.SetInt("Coins_Need_To_Drop", System.Convert.ToInt32(GUIManager.level_clear_at));
+		PlayerPrefs.SetInt("Coins_Available", gui_manager_ref.coins_available);
+		PlayerPrefs.SetInt("Game_Level", GUIManager.game_level);
+		PlayerPrefs.SetInt("Coins_Drop_At_Exact_Location", gui_manager_ref.coin_drop_at_exact_location);
+		PlayerPrefs.SetInt("Coins_Need_To_Drop", GUIManager.level_clear_at);
 		PlayerPrefs.SetString("sysString", System.DateTime.Now.ToBinary().ToString());
 		PlayerPrefs.SetInt("for_next_level", (int)gui_manager_ref.for_next_level);
-		PlayerPrefs.SetInt("regen_limit", System.Convert.ToInt32(gui_manager_ref.regen_limit));
-		PlayerPrefs.SetString("level_clear_prize_texture", string.Empty + System.Convert.ToString(gui_manager_ref.level_clear_prize_texture.name));
-		PlayerPrefs.SetFloat("Size_of_level_container", System.Convert.ToSingle(gui_manager_ref.size_of_level_container));
-		PlayerPrefs.SetFloat("level_meter_incrementer", System.Convert.ToSingle(gui_manager_ref.level_meter_incrementer));
-		PlayerPrefs.SetFloat("Level_bucket", System.Convert.ToSingle(gui_manager_ref.level_bucket));
-		PlayerPrefs.SetFloat("Shake_Power", System.Convert.ToSingle(gui_manager_ref.shake_power_meter_incrementer));
+		PlayerPrefs.SetInt("regen_limit", gui_manager_ref.regen_limit);
+		PlayerPrefs.SetString("level_clear_prize_texture", gui_manager_ref.level_clear_prize_texture.name);
+		PlayerPrefs.SetFloat("Size_of_level_container", gui_manager_ref.size_of_level_container);
+		PlayerPrefs.SetFloat("level_meter_incrementer", gui_manager_ref.level_meter_incrementer);
+		PlayerPrefs.SetFloat("Level_bucket", gui_manager_ref.level_bucket);
+		PlayerPrefs.SetFloat("Shake_Power", gui_manager_ref.shake_power_meter_incrementer);
 		PlayerPrefsX.SetIntArray("objMiniCastle_Scores", gui_manager_ref.objMiniCastle_Scores);
 		PlayerPrefsX.SetIntArray("objPrincesCap_Scores", gui_manager_ref.objPrincesCap_Scores);
 		PlayerPrefsX.SetIntArray("objHorse_Scores", gui_manager_ref.objHorse_Scores);
@@ -35,13 +33,13 @@ public class GameSaver : MonoBehaviour
 		PlayerPrefsX.SetIntArray("objHelmet_Scores", gui_manager_ref.objHelmet_Scores);
 		PlayerPrefsX.SetIntArray("objRing_Scores", gui_manager_ref.objRing_Scores);
 		
-		if((GameObject.FindGameObjectsWithTag("Coin") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("Coin").Length > 0)
 		{
-			for(int p = 0, pValue = (GameObject.FindGameObjectsWithTag("Coin") as GameObject[]).Length; p < pValue; p++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("Coin").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("SmallGoldCoin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("SmallGoldCoin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("Coin")[(p)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("SmallGoldCoin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("Coin")[(p)].transform.rotation);	
+				PlayerPrefsX.SetVector3("SmallGoldCoin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("Coin")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("SmallGoldCoin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("Coin")[index].transform.rotation);	
 				countObjects++;
 			}
 			
@@ -49,97 +47,97 @@ public class GameSaver : MonoBehaviour
 		}
 		
 		
-		if((GameObject.FindGameObjectsWithTag("BonusCoin") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("BonusCoin").Length > 0)
 		{
-			for(int s = 0, sValue = (GameObject.FindGameObjectsWithTag("BonusCoin") as GameObject[]).Length; s < sValue; s++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("BonusCoin").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("Silver_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("Silver_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusCoin")[(s)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("Silver_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusCoin")[(s)].transform.rotation);
+				PlayerPrefsX.SetVector3("Silver_Coin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("BonusCoin")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("Silver_Coin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("BonusCoin")[index].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
 		}
 		
-		if((GameObject.FindGameObjectsWithTag("BonusXP15") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("BonusXP15").Length > 0)
 		{
-			for(int z = 0, zValue = (GameObject.FindGameObjectsWithTag("BonusXP15") as GameObject[]).Length; z < zValue; z++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("BonusXP15").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("XP15_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("XP15_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXP15")[(z)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("XP15_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXP15")[(z)].transform.rotation);
+				PlayerPrefsX.SetVector3("XP15_Coin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("BonusXP15")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("XP15_Coin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("BonusXP15")[index].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
 		}
 		
-		if((GameObject.FindGameObjectsWithTag("BonusXp30") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("BonusXp30").Length > 0)
 		{
-			for(int ax = 0, axValue = (GameObject.FindGameObjectsWithTag("BonusXp30") as GameObject[]).Length; ax < axValue; ax++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("BonusXp30").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("XP30_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("XP30_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXp30")[(ax)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("XP30_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("BonusXp30")[(ax)].transform.rotation);
+				PlayerPrefsX.SetVector3("XP30_Coin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("BonusXp30")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("XP30_Coin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("BonusXp30")[index].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
 		}
 		
-		if((GameObject.FindGameObjectsWithTag("CoinGift") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("CoinGift").Length > 0)
 		{
-			for(int ba = 0, baValue = (GameObject.FindGameObjectsWithTag("CoinGift") as GameObject[]).Length; ba < baValue; ba++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("CoinGift").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("CoinGift_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("CoinGift_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("CoinGift")[(ba)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("CoinGift_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("CoinGift")[(ba)].transform.rotation);
+				PlayerPrefsX.SetVector3("CoinGift_Coin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("CoinGift")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("CoinGift_Coin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("CoinGift")[index].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
 		}
 		
-		if((GameObject.FindGameObjectsWithTag("CoinShower") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("CoinShower").Length > 0)
 		{
-			for(int bd = 0, bdValue = (GameObject.FindGameObjectsWithTag("CoinShower") as GameObject[]).Length; bd < bdValue; bd++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("CoinShower").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("CoinShower_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("CoinShower_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("CoinShower")[(bd)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("CoinShower_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("CoinShower")[(bd)].transform.rotation);
+				PlayerPrefsX.SetVector3("CoinShower_Coin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("CoinShower")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("CoinShower_Coin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("CoinShower")[index].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
 		}
 		
-		if((GameObject.FindGameObjectsWithTag("CoinWalls") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("CoinWalls").Length > 0)
 		{
-			for(int bg = 0, bgValue = (GameObject.FindGameObjectsWithTag("CoinWalls") as GameObject[]).Length; bg < bgValue; bg++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("CoinWalls").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("CoinWalls_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("CoinWalls_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("CoinWalls")[(bg)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("CoinWalls_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("CoinWalls")[(bg)].transform.rotation);
+				PlayerPrefsX.SetVector3("CoinWalls_Coin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("CoinWalls")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("CoinWalls_Coin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("CoinWalls")[index].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
 		}
 		
-		if((GameObject.FindGameObjectsWithTag("GiantCoin") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("GiantCoin").Length > 0)
 		{
-			for(int bj = 0, bjValue = (GameObject.FindGameObjectsWithTag("GiantCoin") as GameObject[]).Length; bj < bjValue; bj++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("GiantCoin").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("GiantCoin_Coin_Count", countObjects);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("GiantCoin_Coin_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("GiantCoin")[(bj)].transform.position);
-				PlayerPrefsX.SetQuaternion((RuntimeServices.op_Addition("GiantCoin_Coin_Rotation:",countObjects) as string), GameObject.FindGameObjectsWithTag("GiantCoin")[(bj)].transform.rotation);
+				PlayerPrefsX.SetVector3("GiantCoin_Coin_Position:" + countObjects, GameObject.FindGameObjectsWithTag("GiantCoin")[index].transform.position);
+				PlayerPrefsX.SetQuaternion("GiantCoin_Coin_Rotation:" + countObjects, GameObject.FindGameObjectsWithTag("GiantCoin")[index].transform.rotation);
 				countObjects++;
 			}
 			countObjects = 0;
 		}
 		
-		if((GameObject.FindGameObjectsWithTag("gift") as GameObject[]).Length > 0)
+		if(GameObject.FindGameObjectsWithTag("gift").Length > 0)
 		{
-			for(int bm = 0, bmValue = (GameObject.FindGameObjectsWithTag("gift") as GameObject[]).Length; bm < bmValue; bm++)
+			for(int index = 0, count = GameObject.FindGameObjectsWithTag("gift").Length; index < count; index++)
 			{
 				PlayerPrefs.SetInt("Count_gift", countObjects);
-				PlayerPrefs.SetString((RuntimeServices.op_Addition("gift_name",countObjects) as string), GameObject.FindGameObjectsWithTag("gift")[(bm)].name);
-				PlayerPrefsX.SetVector3((RuntimeServices.op_Addition("gift_Position:",countObjects) as string), GameObject.FindGameObjectsWithTag("gift")[(bm)].transform.position);
+				PlayerPrefs.SetString("gift_name" + countObjects, GameObject.FindGameObjectsWithTag("gift")[index].name);
+				PlayerPrefsX.SetVector3("gift_Position:" + countObjects, GameObject.FindGameObjectsWithTag("gift")[index].transform.position);
 				countObjects++;
 			}
 			countObjects = 0;
