@@ -727,7 +727,7 @@ public class Coin_Donater : MonoBehaviour
     {
         if (count_coin == 1)
         {
-            coin_popup.GetComponent<GUITexture>().texture = (Texture)coin_texture;
+            coin_popup.GetComponent<GUITexture>().texture = coin_texture;
             if (!GUI_Manager_ref.GameStart)
             {
                 coin_popup.active = true;
@@ -739,7 +739,7 @@ public class Coin_Donater : MonoBehaviour
         }
         else if (count_coin == 2)
         {
-            coin_popup.GetComponent<GUITexture>().texture = (Texture)double_coin_texture;
+            coin_popup.GetComponent<GUITexture>().texture = double_coin_texture;
             if (!GUI_Manager_ref.GameStart)
             {
                 coin_popup.active = true;
@@ -750,7 +750,7 @@ public class Coin_Donater : MonoBehaviour
         }
         else if (count_coin == 3)
         {
-            coin_popup.GetComponent<GUITexture>().texture = (Texture)tripple_coin_texture;
+            coin_popup.GetComponent<GUITexture>().texture = tripple_coin_texture;
             if (!GUI_Manager_ref.GameStart)
             {
                 coin_popup.active = true;
@@ -761,7 +761,7 @@ public class Coin_Donater : MonoBehaviour
         }
         else if (count_coin >= 4)
         {
-            coin_popup.GetComponent<GUITexture>().texture = (Texture)coin_attack_texture;
+            coin_popup.GetComponent<GUITexture>().texture = coin_attack_texture;
             if (!GUI_Manager_ref.GameStart)
             {
                 coin_popup.active = true;
@@ -772,7 +772,7 @@ public class Coin_Donater : MonoBehaviour
         }
         else if (count_coin >= 5)
         {
-            coin_popup.GetComponent<GUITexture>().texture = (Texture)coin_attack_texture;
+            coin_popup.GetComponent<GUITexture>().texture = coin_attack_texture;
             if (!GUI_Manager_ref.GameStart)
             {
                 coin_popup.active = true;
@@ -783,7 +783,7 @@ public class Coin_Donater : MonoBehaviour
         }
         else if (count_coin >= 6)
         {
-            coin_popup.GetComponent<GUITexture>().texture = (Texture)coin_attack_texture;
+            coin_popup.GetComponent<GUITexture>().texture = coin_attack_texture;
             if (!GUI_Manager_ref.GameStart)
             {
                 coin_popup.active = true;
@@ -1114,9 +1114,9 @@ public class Coin_Donater : MonoBehaviour
         yield return new WaitForSeconds(2.3f);
         UnityEngine.Object.Instantiate(bigGoldCoin, new Vector3(UnityEngine.Random.Range(-9, 10.368f), 20, UnityEngine.Random.Range(5, 10.05223f)), Quaternion.Euler(-75, 0,
         0));
-        Physics.gravity = new Vector3((float)Physics.gravity.x, -500, (float)Physics.gravity.z);
+        Physics.gravity = new Vector3(Physics.gravity.x, -500, Physics.gravity.z);
         yield return new WaitForSeconds(0.2f);
-        Physics.gravity = new Vector3((float)Physics.gravity.x, -90, (float)Physics.gravity.z);
+        Physics.gravity = new Vector3(Physics.gravity.x, -90, Physics.gravity.z);
 
         Hashtable ht1 = new Hashtable();
         ht1.Add("z", 1f);
@@ -1124,13 +1124,12 @@ public class Coin_Donater : MonoBehaviour
         ht1.Add("time", 1f);
         iTween.ShakePosition(model, ht1);
         Handheld.Vibrate();
-        int j = 0;
-        GameObject[] x = GameObject.FindGameObjectsWithTag("Coin");
-        for (int z = x.Length;
-            j < z;
-            j = j + 1)
+        GameObject[] coins = GameObject.FindGameObjectsWithTag("Coin");
+        for (int index = 0, count = coins.Length;
+            index < count;
+            index = index + 1)
         {
-            x[j].GetComponent<Rigidbody>().velocity = new Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-5, -8));
+            coins[index].GetComponent<Rigidbody>().velocity = new Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-5, -8));
         }
     }
 

@@ -38,14 +38,12 @@ public class GameManager : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool bm = true;
-		
 		if ((Input.touchCount > 0) && notTouch)
 		{
 			touchRef = Input.GetTouch(0);
 			if ((touchRef.phase == TouchPhase.Began) && Physics.Raycast(Camera.main.ScreenPointToRay(touchRef.position), out hit) && hit.collider.tag == "Instantiate_Position")
 			{
-				if(tapHere_ref.GetComponent<Renderer>().enabled == bm)
+				if(tapHere_ref.GetComponent<Renderer>().enabled)
 					{
 						tapHere_ref.GetComponent<Renderer>().enabled = false;
 					}
@@ -84,7 +82,7 @@ public class GameManager : MonoBehaviour
 				
 				}
 				
-				if (System.Convert.ToInt32(GUI_Manager_ref.coins_available) > 0 && System.Convert.ToInt32(GUIManager.star_display) > 0)
+				if (GUI_Manager_ref.coins_available > 0 && GUIManager.star_display > 0)
 				{
 					if (touch_1_enabled){
 						GUIManager.star_display--;
@@ -122,7 +120,7 @@ public class GameManager : MonoBehaviour
 				else
 				{
 					StartCoroutine(sound_manager.Play_Respective_Sound(11));
-					if (System.Convert.ToInt32(GUI_Manager_ref.coins_available) <= 0)
+					if (GUI_Manager_ref.coins_available <= 0)
 						GUI_Manager_ref.show_out_of_coin_popup = true;
 				}
 			}

@@ -21,8 +21,7 @@ public class Pusher : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		Vector3 vector = new Vector3(0, 0, Mathf.Sin(Time.time * 1.3f));
-		GetComponent<Rigidbody>().MovePosition(origin + vector * 6);
+		GetComponent<Rigidbody>().MovePosition(origin + new Vector3(0, 0, Mathf.Sin(Time.time * 1.3f)) * 6);
 	}
 
 }
