@@ -188,7 +188,6 @@ public class GUIManager : UnityEngine.MonoBehaviour {
     }
     public virtual void Start()
     {
-        int num = 0;
         if (UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 2 || UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 3 || UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 4 || UnityEngine.PlayerPrefs.GetInt("tapHere_ref") == 5)
         {
             tapHere_Obj_1.GetComponent<UnityEngine.Renderer>().enabled = true;
@@ -200,12 +199,10 @@ public class GUIManager : UnityEngine.MonoBehaviour {
         if (UnityEngine.PlayerPrefs.HasKey("sysString"))
         {
             currentDate = System.DateTime.Now;
-            long num2 = System.Convert.ToInt64(UnityEngine.PlayerPrefs.GetString("sysString"));
-            oldDate = System.DateTime.FromBinary(num2);
+            oldDate = System.DateTime.FromBinary(System.Convert.ToInt64(UnityEngine.PlayerPrefs.GetString("sysString")));
             System.TimeSpan timeSpan = currentDate.Subtract(oldDate);
-            string text = timeSpan.ToString();
-            string[] array = text.Split(new char[]{':'});
-            time_bonus_coin = (int)((UnityScript.Lang.UnityBuiltins.parseFloat(array[0]) * 60 + UnityScript.Lang.UnityBuiltins.parseFloat(array[1])) / 9);
+            string[] timeParts = timeSpan.ToString().Split(new char[]{':'});
+            time_bonus_coin = (int)((UnityScript.Lang.UnityBuiltins.parseFloat(timeParts[0]) * 60 + UnityScript.Lang.UnityBuiltins.parseFloat(timeParts[1])) / 9);
             UnityEngine.PlayerPrefs.DeleteKey("sysString");
         }
         purchase_message = true;
@@ -216,135 +213,103 @@ public class GUIManager : UnityEngine.MonoBehaviour {
         if (UnityEngine.PlayerPrefs.HasKey("objMiniCastle_Scores"))
         {
             int[] intArray = PlayerPrefsX.GetIntArray("objMiniCastle_Scores");
-            int num3 = 0;
-            int num29 = 0;
-            int[] array2 = intArray;
-            int num4;
-            for (num4 = array2.Length; num29 < num4; num29++)
+            int scoreIndex = 0;
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objMiniCastle_Scores[num3] = array2[num29];
-                num3++;
+                objMiniCastle_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objPrincesCap_Scores");
-            int num5 = 0;
-            int[] array3 = intArray;
-            int num6;
-            for (num6 = array3.Length; num5 < num6; num5++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objPrincesCap_Scores[num3] = array3[num5];
-                num3++;
+                objPrincesCap_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objPrincesCap_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objHorse_Scores");
-            int num7 = 0;
-            int[] array4 = intArray;
-            int num8;
-            for (num8 = array4.Length; num7 < num8; num7++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objHorse_Scores[num3] = array4[num7];
-                num3++;
+                objHorse_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objHorse_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objRegalChair_Scores");
-            int num9 = 0;
-            int[] array5 = intArray;
-            int num10;
-            for (num10 = array5.Length; num9 < num10; num9++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objRegalChair_Scores[num3] = array5[num9];
-                num3++;
+                objRegalChair_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objRegalChair_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objBagOfGold_Scores");
-            int num11 = 0;
-            int[] array6 = intArray;
-            int num12;
-            for (num12 = array6.Length; num11 < num12; num11++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objBagOfGold_Scores[num3] = array6[num11];
-                num3++;
+                objBagOfGold_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objBagOfGold_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objChalice_Scores");
-            int num13 = 0;
-            int[] array7 = intArray;
-            int num14;
-            for (num14 = array7.Length; num13 < num14; num13++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objChalice_Scores[num3] = array7[num13];
-                num3++;
+                objChalice_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objChalice_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objDragon_Scores");
-            int num15 = 0;
-            int[] array8 = intArray;
-            int num16;
-            for (num16 = array8.Length; num15 < num16; num15++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objDragon_Scores[num3] = array8[num15];
-                num3++;
+                objDragon_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objDragon_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objHuntingHorn_Scores");
-            int num17 = 0;
-            int[] array9 = intArray;
-            int num18;
-            for (num18 = array9.Length; num17 < num18; num17++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objHuntingHorn_Scores[num3] = array9[num17];
-                num3++;
+                objHuntingHorn_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objHuntingHorn_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objSword_Scores");
-            int num19 = 0;
-            int[] array10 = intArray;
-            int num20;
-            for (num20 = array10.Length; num19 < num20; num19++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objSword_Scores[num3] = array10[num19];
-                num3++;
+                objSword_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objSword_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objHelmet_Scores");
-            int num21 = 0;
-            int[] array11 = intArray;
-            int num22;
-            for (num22 = array11.Length; num21 < num22; num21++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objHelmet_Scores[num3] = array11[num21];
-                num3++;
+                objHelmet_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             UnityEngine.PlayerPrefs.DeleteKey("objHelmet_Scores");
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             intArray = PlayerPrefsX.GetIntArray("objRing_Scores");
-            int num23 = 0;
-            int[] array12 = intArray;
-            for (int num24 = array12.Length; num23 < num24; num23++)
+            for (int index = 0, count = intArray.Length; index < count; index++)
             {
-                objRing_Scores[num3] = array12[num23];
-                num3++;
+                objRing_Scores[scoreIndex] = intArray[index];
+                scoreIndex++;
             }
             i = 0;
-            num3 = 0;
+            scoreIndex = 0;
             UnityEngine.PlayerPrefs.DeleteKey("objRing_Scores");
             UnityEngine.PlayerPrefs.DeleteKey("objMiniCastle_Scores");
         }
@@ -418,7 +383,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
         }
         else
         {
-            coin_drop_at_exact_location = num;
+            coin_drop_at_exact_location = 0;
             level_clear_at = 40;
             game_level = 1;
             for_next_level = 0;
@@ -492,18 +457,15 @@ public class GUIManager : UnityEngine.MonoBehaviour {
         }
         if (UnityEngine.PlayerPrefs.HasKey("SmallGoldCoin_Count"))
         {
-            int num25 = 0;
-            UnityEngine.GameObject[] array13 = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
-            int num26;
-            for (num26 = array13.Length; num25 < num26; num25++)
+            UnityEngine.GameObject[] coins = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
+            for (int index = 0, count = coins.Length; index < count; index++)
             {
-                UnityEngine.Object.Destroy(array13[num25]);
+                UnityEngine.Object.Destroy(coins[index]);
             }
-            int num27 = 0;
-            UnityEngine.GameObject[] array14 = UnityEngine.GameObject.FindGameObjectsWithTag("gift");
-            for (int num28 = array14.Length; num27 < num28; num27++)
+            UnityEngine.GameObject[] gifts = UnityEngine.GameObject.FindGameObjectsWithTag("gift");
+            for (int index = 0, count = gifts.Length; index < count; index++)
             {
-                UnityEngine.Object.Destroy(array14[num27]);
+                UnityEngine.Object.Destroy(gifts[index]);
             }
         }
         ReLoadSavedState();
@@ -537,10 +499,10 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                 selected = -1;
                 if (scrollVelocity != 0)
                 {
-                    float num = (UnityEngine.Time.time - timeTouchPhaseEnded) / inertiaDuration;
-                    float num2 = UnityEngine.Mathf.Lerp(scrollVelocity, 0, num);
-                    scrollPosition.y = scrollPosition.y + num2 * UnityEngine.Time.deltaTime;
-                    if (num >= inertiaDuration)
+                    float progress = (UnityEngine.Time.time - timeTouchPhaseEnded) / inertiaDuration;
+                    float velocity = UnityEngine.Mathf.Lerp(scrollVelocity, 0, progress);
+                    scrollPosition.y = scrollPosition.y + velocity * UnityEngine.Time.deltaTime;
+                    if (progress >= inertiaDuration)
                     {
                         scrollVelocity = 0;
                     }
@@ -593,26 +555,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
     }
     public virtual void OnGUI()
     {
-        bool flag = true;
-        int num;
-        string text;
-        string text2;
-        int num2;
-        int num3;
-        int num4;
-        string text3;
-        int num6;
-        UnityEngine.GameObject[] array;
-        int num7;
-        int num8;
-        UnityEngine.GameObject[] array2;
-        int num9;
-        int num10;
-        UnityEngine.GameObject[] array3;
-        int num11;
-        int num12;
-        int num13;
-        if (GameStart == flag)
+        if (GameStart)
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, sw, sh), menu_bg_texture);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 8, sh / 7, sw / 1.35f, sh / 1.8f), WelcomeScreen_Texture);
@@ -703,18 +646,16 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                 if (level_clear_at > coin_drop_at_exact_location)
                 {
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, sw / 4.5f, sw / 4.5f), score_texture);
-                    text = coin_drop_at_exact_location.ToString();
-                    text2 = game_level.ToString();
                     if (sw <= 320)
                     {
-                        int length = text2.Length;
-                        if (length == 1)
+                        int digits = game_level.ToString().Length;
+                        if (digits == 1)
                         {
                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 3.45f, sh / 30.2f, sw / 1.5f, sh / 8), string.Empty + game_level, small_font_style);
                         }
                         else
                         {
-                            if (length == 2)
+                            if (digits == 2)
                             {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 3.6f, sh / 30.2f, sw / 1.5f, sh / 8), string.Empty + game_level, small_font_style);
                             }
@@ -723,32 +664,32 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 3.8f, sh / 30.2f, sw / 1.5f, sh / 8), string.Empty + game_level, small_font_style);
                             }
                         }
-                        num2 = text.Length;
-                        if (num2 == 1)
+                        digits = coin_drop_at_exact_location.ToString().Length;
+                        if (digits == 1)
                         {
                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.2f, sh / 22, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                         }
                         else
                         {
-                            if (num2 == 2)
+                            if (digits == 2)
                             {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.35f, sh / 22, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                             }
                             else
                             {
-                                if (num2 == 3)
+                                if (digits == 3)
                                 {
                                     UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.55f, sh / 22, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                                 }
                                 else
                                 {
-                                    if (num2 == 4)
+                                    if (digits == 4)
                                     {
                                         UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.75f, sh / 22, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                                     }
                                     else
                                     {
-                                        if (num2 == 5)
+                                        if (digits == 5)
                                         {
                                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 3, sh / 22, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                                         }
@@ -763,14 +704,14 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                     }
                     else
                     {
-                        num3 = text2.Length;
-                        if (num3 == 1)
+                        int digits = game_level.ToString().Length;
+                        if (digits == 1)
                         {
                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 3.32f, sh / 23.2f, sw / 1.5f, sh / 8), string.Empty + game_level, small_font_style);
                         }
                         else
                         {
-                            if (num3 == 2)
+                            if (digits == 2)
                             {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 3.4f, sh / 23.2f, sw / 1.5f, sh / 8), string.Empty + game_level, small_font_style);
                             }
@@ -779,32 +720,32 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 3.5f, sh / 23.2f, sw / 1.5f, sh / 8), string.Empty + game_level, small_font_style);
                             }
                         }
-                        num4 = text.Length;
-                        if (num4 == 1)
+                        digits = coin_drop_at_exact_location.ToString().Length;
+                        if (digits == 1)
                         {
                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.1f, sh / 19, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                         }
                         else
                         {
-                            if (num4 == 2)
+                            if (digits == 2)
                             {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.15f, sh / 19, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                             }
                             else
                             {
-                                if (num4 == 3)
+                                if (digits == 3)
                                 {
                                     UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.2f, sh / 19, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                                 }
                                 else
                                 {
-                                    if (num4 == 4)
+                                    if (digits == 4)
                                     {
                                         UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.25f, sh / 19, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                                     }
                                     else
                                     {
-                                        if (num4 == 5)
+                                        if (digits == 5)
                                         {
                                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 2.3f, sh / 19, sw / 1.5f, sh / 10), coin_drop_at_exact_location + "/" + level_clear_at, small_font_style);
                                         }
@@ -825,8 +766,8 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                     level_up_GameObject.active = true;
                     UnityEngine.Object.Instantiate(particle_effect_level_up, particle_effect_level_up.transform.position, UnityEngine.Quaternion.identity);
                     StartCoroutine(sound_manager.Play_Respective_Sound(8));
-                    text3 = level_clear_prize_texture.name;
-                    if (text3 == string.Empty + level_up_prize[0].name)
+                    string prizeName = level_clear_prize_texture.name;
+                    if (prizeName == level_up_prize[0].name)
                     {
                         i = 0;
                         for (; i < 15; i++)
@@ -837,19 +778,19 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                     }
                     else
                     {
-                        if (text3 == string.Empty + level_up_prize[1].name)
+                        if (prizeName == level_up_prize[1].name)
                         {
                             animation_of_walls.Play();
                         }
                         else
                         {
-                            if (text3 == string.Empty + level_up_prize[2].name)
+                            if (prizeName == level_up_prize[2].name)
                             {
                                 UnityEngine.Object.Instantiate(gaint_coin_prefab, new UnityEngine.Vector3(UnityEngine.Random.Range(11.57829f, -11.17152f), UnityEngine.Random.Range(10, 20), UnityEngine.Random.Range(28.38765f, 14.11805f)), UnityEngine.Quaternion.identity);
                             }
                             else
                             {
-                                if (text3 == string.Empty + level_up_prize[3].name)
+                                if (prizeName == level_up_prize[3].name)
                                 {
                                     s = 0;
                                     for (; s <= 6; s++)
@@ -859,7 +800,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                                 }
                                 else
                                 {
-                                    if (text3 == string.Empty + level_up_prize[4].name)
+                                    if (prizeName == level_up_prize[4].name)
                                     {
                                         regen_limit++;
                                     }
@@ -869,64 +810,63 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                     }
                     level_clear_prize_texture = level_up_prize[UnityEngine.Random.Range(0, 5)];
                     game_level++;
-                    num6 = game_level;
-                    if (num6 == 1 || num6 == 2)
+                    if (game_level == 1 || game_level == 2)
                     {
                         level_clear_at = 100;
                         level_meter_incrementer = size_of_level_container / 60;
                     }
                     else
                     {
-                        if (num6 == 3)
+                        if (game_level == 3)
                         {
                             level_clear_at = 160;
                             level_meter_incrementer = size_of_level_container / 60;
                         }
                         else
                         {
-                            if (num6 == 4)
+                            if (game_level == 4)
                             {
                                 level_clear_at = 244;
                                 level_meter_incrementer = size_of_level_container / 84;
                             }
                             else
                             {
-                                if (num6 == 5)
+                                if (game_level == 5)
                                 {
                                     level_clear_at = 329;
                                     level_meter_incrementer = size_of_level_container / 85;
                                 }
                                 else
                                 {
-                                    if (num6 == 6)
+                                    if (game_level == 6)
                                     {
                                         level_clear_at = 391;
                                         level_meter_incrementer = size_of_level_container / 62;
                                     }
                                     else
                                     {
-                                        if (num6 == 7)
+                                        if (game_level == 7)
                                         {
                                             level_clear_at = 479;
                                             level_meter_incrementer = size_of_level_container / 88;
                                         }
                                         else
                                         {
-                                            if (num6 == 8)
+                                            if (game_level == 8)
                                             {
                                                 level_clear_at = 568;
                                                 level_meter_incrementer = size_of_level_container / 89;
                                             }
                                             else
                                             {
-                                                if (num6 == 9)
+                                                if (game_level == 9)
                                                 {
                                                     level_clear_at = 660;
                                                     level_meter_incrementer = size_of_level_container / 92;
                                                 }
                                                 else
                                                 {
-                                                    if (num6 == 10)
+                                                    if (game_level == 10)
                                                     {
                                                         level_clear_at = 753;
                                                         for_next_level = 93;
@@ -961,7 +901,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 1.29f, 0, sw / 4.5f, sw / 4.5f), prizes_texture);
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 1.29f, 0, sw / 4.5f, sh / 7), string.Empty, UnityEngine.GUIStyle.none))
                 {
-                    if (tapHere_ref.GetComponent<UnityEngine.Renderer>().enabled == flag)
+                    if (tapHere_ref.GetComponent<UnityEngine.Renderer>().enabled)
                     {
                         tap_here_renderer = false;
                         tapHere_ref.GetComponent<UnityEngine.Renderer>().enabled = false;
@@ -972,7 +912,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 40, sh / 2.8f, sw / 7, sw / 7), menu_texture);
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 40, sh / 2.8f, sw / 7, sh / 10), string.Empty, UnityEngine.GUIStyle.none))
                 {
-                    if (tapHere_ref.GetComponent<UnityEngine.Renderer>().enabled == flag)
+                    if (tapHere_ref.GetComponent<UnityEngine.Renderer>().enabled)
                     {
                         tap_here_renderer = false;
                         tapHere_ref.GetComponent<UnityEngine.Renderer>().enabled = false;
@@ -995,11 +935,10 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                             hashtable.Add("time", 1f);
                             iTween.ShakePosition(model, hashtable);
                             shake_power_meter_incrementer = UnityEngine.Random.Range(1, 3);
-                            num7 = 0;
-                            array = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
-                            for (num8 = array.Length; num7 < num8; num7++)
+                            UnityEngine.GameObject[] coins = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
+                            for (int index = 0, count = coins.Length; index < count; index++)
                             {
-                                array[num7].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-5, -8));
+                                coins[index].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-5, -8));
                             }
                             StartCoroutine(sound_manager.Play_Respective_Sound(10));
                             UnityEngine.Handheld.Vibrate();
@@ -1011,17 +950,16 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                         {
                             if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 1.2f, sh / 3, sw / 7, sh / 11), string.Empty, UnityEngine.GUIStyle.none) || UnityEngine.Input.acceleration.magnitude > 1.5f)
                             {
-                                System.Collections.Hashtable hashtable2 = new System.Collections.Hashtable();
-                                hashtable2.Add("z", 1f);
-                                hashtable2.Add("x", 0.5f);
-                                hashtable2.Add("time", 1f);
-                                iTween.ShakePosition(model, hashtable2);
+                                System.Collections.Hashtable hashtable = new System.Collections.Hashtable();
+                                hashtable.Add("z", 1f);
+                                hashtable.Add("x", 0.5f);
+                                hashtable.Add("time", 1f);
+                                iTween.ShakePosition(model, hashtable);
                                 shake_power_meter_incrementer = UnityEngine.Random.Range(4, 8);
-                                num9 = 0;
-                                array2 = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
-                                for (num10 = array2.Length; num9 < num10; num9++)
+                                UnityEngine.GameObject[] coins = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
+                                for (int index = 0, count = coins.Length; index < count; index++)
                                 {
-                                    array2[num9].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-8, -12));
+                                    coins[index].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-8, -12));
                                 }
                                 StartCoroutine(sound_manager.Play_Respective_Sound(10));
                                 UnityEngine.Handheld.Vibrate();
@@ -1042,17 +980,16 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                     {
                         if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 1.2f, sh / 3, sw / 7, sh / 11), string.Empty, UnityEngine.GUIStyle.none) || UnityEngine.Input.acceleration.magnitude > 3)
                         {
-                            System.Collections.Hashtable hashtable3 = new System.Collections.Hashtable();
-                            hashtable3.Add("z", 0.6f);
-                            hashtable3.Add("y", 0.5f);
-                            hashtable3.Add("x", 0.2f);
-                            iTween.ShakePosition(model, hashtable3);
+                            System.Collections.Hashtable hashtable = new System.Collections.Hashtable();
+                            hashtable.Add("z", 0.6f);
+                            hashtable.Add("y", 0.5f);
+                            hashtable.Add("x", 0.2f);
+                            iTween.ShakePosition(model, hashtable);
                             shake_power_meter_incrementer = UnityEngine.Random.Range(1, 3);
-                            num11 = 0;
-                            array3 = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
-                            for (num12 = array3.Length; num11 < num12; num11++)
+                            UnityEngine.GameObject[] coins = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
+                            for (int index = 0, count = coins.Length; index < count; index++)
                             {
-                                array3[num11].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-5, -8));
+                                coins[index].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-5, -8));
                             }
                             StartCoroutine(sound_manager.Play_Respective_Sound(10));
                             UnityEngine.Handheld.Vibrate();
@@ -1064,17 +1001,16 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                         {
                             if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 1.2f, sh / 3, sw / 7, sh / 11), string.Empty, UnityEngine.GUIStyle.none) || UnityEngine.Input.acceleration.magnitude > 3)
                             {
-                                System.Collections.Hashtable hashtable4 = new System.Collections.Hashtable();
-                                hashtable4.Add("y", 1f);
-                                hashtable4.Add("z", 0.5f);
-                                hashtable4.Add("time", 1f);
-                                iTween.ShakePosition(model, hashtable4);
+                                System.Collections.Hashtable hashtable = new System.Collections.Hashtable();
+                                hashtable.Add("y", 1f);
+                                hashtable.Add("z", 0.5f);
+                                hashtable.Add("time", 1f);
+                                iTween.ShakePosition(model, hashtable);
                                 shake_power_meter_incrementer = UnityEngine.Random.Range(4, 8);
-                                num = 0;
-                                array = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
-                                for (num7 = array.Length; num < num7; num++)
+                                UnityEngine.GameObject[] coins = UnityEngine.GameObject.FindGameObjectsWithTag("Coin");
+                                for (int index = 0, count = coins.Length; index < count; index++)
                                 {
-                                    array[num].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-8, -12));
+                                    coins[index].GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(UnityEngine.Random.Range(-5, 5), 0, UnityEngine.Random.Range(-8, -12));
                                 }
                                 StartCoroutine(sound_manager.Play_Respective_Sound(10));
                                 UnityEngine.Handheld.Vibrate();
@@ -1114,29 +1050,28 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                         }
                     }
                 }
-                text = coins_available.ToString();
                 if (sw <= 320)
                 {
-                    num2 = text.Length;
-                    if (num2 == 1)
+                    int digits = coins_available.ToString().Length;
+                    if (digits == 1)
                     {
                         UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 12, sh / 21, sw / 4, sh / 8), "0" + coins_available + string.Empty, small_font_style);
                     }
                     else
                     {
-                        if (num2 == 2)
+                        if (digits == 2)
                         {
                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 12, sh / 21, sw / 4, sh / 8), string.Empty + coins_available + string.Empty, small_font_style);
                         }
                         else
                         {
-                            if (num2 == 3)
+                            if (digits == 3)
                             {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 14.5f, sh / 21, sw / 4, sh / 8), string.Empty + coins_available + string.Empty, small_font_style);
                             }
                             else
                             {
-                                if (num2 == 4)
+                                if (digits == 4)
                                 {
                                     UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 17, sh / 21, sw / 4, sh / 8), string.Empty + coins_available + string.Empty, small_font_style);
                                 }
@@ -1150,26 +1085,26 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                 }
                 else
                 {
-                    num3 = text.Length;
-                    if (num3 == 1)
+                    int digits = coins_available.ToString().Length;
+                    if (digits == 1)
                     {
                         UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 10.5f, sh / 16, sw / 4, sh / 8), "0" + coins_available + string.Empty, small_font_style);
                     }
                     else
                     {
-                        if (num3 == 2)
+                        if (digits == 2)
                         {
                             UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 10.5f, sh / 16, sw / 4, sh / 8), string.Empty + coins_available + string.Empty, small_font_style);
                         }
                         else
                         {
-                            if (num3 == 3)
+                            if (digits == 3)
                             {
                                 UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 11.5f, sh / 16, sw / 4, sh / 8), string.Empty + coins_available + string.Empty, small_font_style);
                             }
                             else
                             {
-                                if (num3 == 4)
+                                if (digits == 4)
                                 {
                                     UnityEngine.GUI.Label(new UnityEngine.Rect(sw / 12.5f, sh / 16, sw / 4, sh / 8), string.Empty + coins_available + string.Empty, small_font_style);
                                 }
@@ -1436,8 +1371,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
             {
                 if (bonusButtonClicked || canSellTheGift)
                 {
-                    num13 = Case_Called;
-                    switch (num13)
+                    switch (Case_Called)
                     {
                         case 1:
                             if (Index == 0)
