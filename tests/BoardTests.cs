@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 6 and 7: the pits at the sides (Coin_Destroyer) and the table (ChangeMaterialOnCoin).
+// The pits at the sides (Coin_Destroyer) and the table (ChangeMaterialOnCoin).
 public class BoardTests
 {
     [Fact]

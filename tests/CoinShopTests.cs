@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 13: the coin shop, opened from the menu.
+// The coin shop, opened from the menu.
 public class CoinShopTests
 {
     static GUIManager OpenShop()

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 8: level progress and level up.
+// Level progress and level up.
 public class LevelTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 12: the menu.
+// The menu.
 public class MenuTests
 {
     [Fact]

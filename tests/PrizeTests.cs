@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 11: the prizes screen.
+// The prizes screen.
 public class PrizeTests
 {
     static GUIManager OpenPrizes(int gift = 25, string name = "RedMiniCastle")

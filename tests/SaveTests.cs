@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 14: save on quit, resume at start.
+// Save on quit, resume at start.
 public class SaveTests
 {
     static string[] Board(string tag)

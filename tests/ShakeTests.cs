@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 9: shaking the board, with the button or the device.
+// Shaking the board, with the button or the device.
 public class ShakeTests
 {
     static float[] Speeds()

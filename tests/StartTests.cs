@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-4: the scene chain, the welcome screen, dropping a coin, the pushers.
+// The scene chain, the welcome screen, dropping a coin, the pushers.
 public class StartTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 10: a coin comes back every ~86 s while below the regen limit.
+// A coin comes back every ~86 s while below the regen limit.
 public class TimerTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 5: what falls into the tray at the front is won (Coin_Donater).
+// What falls into the tray at the front is won (Coin_Donater).
 public class TrayTests
 {
     static string Popup()
