@@ -164,7 +164,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
     public  UnityEngine.Animation animation_of_walls;
     public  UnityEngine.GameObject level_up_GameObject;
     public  SoundManager sound_manager;
-    private string[] productIdentifiers1;
+    private string[] productIdentifiers;
     private int countNumber;
     private int selected;
     private float scrollVelocity;
@@ -181,7 +181,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
     {
         shake_power_meter_incrementer = 10;
         scrollPosition = UnityEngine.Vector2.zero;
-        productIdentifiers1 = new string[]{"Get55Coins", "Get350Coins", "Get850Coins", "Get2200Coins"};
+        productIdentifiers = new string[]{"Get55Coins", "Get350Coins", "Get850Coins", "Get2200Coins"};
         countNumber = 5;
         selected = -1;
         inertiaDuration = 1.1f;
@@ -2475,7 +2475,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
     public virtual void Timer()
     {
         time_control += UnityEngine.Time.deltaTime * 0.35f;
-        if (time_control > 30)
+        if (time_control > total_time)
         {
             time_control = 0;
             coins_available++;
