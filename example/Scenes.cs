@@ -170,7 +170,7 @@ public static class Scenes
         game.GUI_Manager_ref = gui;
         game.sound_manager = sounds;
 
-        Blanks(gui, new Dictionary<string, int> { { "prizes_Text_Texture", 44 }, { "bonus_Text_texture", 10 }, { "bonusTexture", 2 }, { "level_up_prize", 5 } });
+        Blanks(gui, new Dictionary<string, int> { { "prizes_Text_Texture", 44 }, { "bonus_Text_texture", 11 }, { "bonusTexture", 2 }, { "level_up_prize", 5 } });
         gui.model = board;
         gui.gold_coin_prefab = gold;
         gui.GoldCoin = gold;

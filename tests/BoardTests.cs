@@ -18,16 +18,19 @@ public class BoardTests
         Assert.Equal(40, gui.coins_available);
     }
 
-    [Fact]
-    public void TheShakeMeterStopsRisingAtItsCap()
+    // Per screen width: the cap, that neither a coin lost nor one won passes.
+    [Theory]
+    [InlineData(640, 220.5f)]
+    [InlineData(320, 121.5f)]
+    public void TheShakeMeterStopsRisingAtItsCap(int width, float cap)
     {
-        GUIManager gui = Play.Game();
-        gui.shake_power_meter_incrementer = 220.5f;
+        GUIManager gui = Play.Game(width, width * 3 / 2);
+        gui.shake_power_meter_incrementer = cap;
 
         Play.Put(gui.gold_coin_prefab, -11.9f, 0, -5);
-        Engine.Wait(0.1f);
+        Play.Win(gui.gold_coin_prefab);
 
-        Assert.Equal(220.5f, gui.shake_power_meter_incrementer);
+        Assert.Equal(cap, gui.shake_power_meter_incrementer);
     }
 
     [Fact]

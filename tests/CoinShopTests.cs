@@ -49,6 +49,9 @@ public class CoinShopTests
         Assert.True(Play.Shows("texture purchase_canceled_texture"));
         Engine.Tap(96, 258);
         Assert.Equal(95, gui.coins_available);
+
+        Engine.Tap(470, 430);
+        Assert.Equal(2200, PlayerPrefs.GetInt("Request_coins_buy"));
     }
 
     [Fact]

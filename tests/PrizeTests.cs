@@ -54,7 +54,7 @@ public class PrizeTests
     }
 
     [Fact]
-    public void APrizeFurtherDownIsReachedByDraggingTheListAndSold()
+    public void APrizeFurtherDownIsReachedByDraggingTheListAndSoldAndTheRingRowsBonusShowsItsText()
     {
         GUIManager gui = OpenPrizes(9, "RedChalice");
         int coins = gui.coins_available;
@@ -70,5 +70,11 @@ public class PrizeTests
         Engine.Tap(420, 785);
         Assert.Equal(coins + 7, gui.coins_available);
         Assert.Equal(0, gui.objChalice_Scores[0]);
+
+        Engine.Drag(320, 850, 320, 50);
+        Engine.Drag(320, 850, 320, 50);
+        Engine.Tap(556, 60);
+        Engine.Wait(0.02f);
+        Assert.True(Play.Shows("texture bonus_Text_texture10"));
     }
 }

@@ -19,7 +19,7 @@ public class SaveTests
     }
 
     [Fact]
-    public void QuitSavesTheGameAndTheNextStartResumesIt()
+    public void QuitSavesTheGameTheNextStartResumesItAndOneWithoutAQuitBetweenStartsTheLevelBarAfresh()
     {
         GUIManager gui = Play.Game();
         Play.Slot(1);
@@ -49,6 +49,11 @@ public class SaveTests
         Engine.Tap(Play.ContinueX, Play.ContinueY);
         Engine.Wait(0.02f);
         Assert.True(Play.Shows("label " + coins));
+
+        // Kept when the game went to the background, and closed there without its quit.
+        PlayerPrefs.Save();
+        Play.Boot(samePrefs: true);
+        Assert.Equal(640 / 2.7f, Play.Gui.size_of_level_container);
     }
 
     [Fact]
@@ -61,6 +66,12 @@ public class SaveTests
         Engine.Wait(0.02f);
         Assert.Equal(33, Play.Gui.coins_available);
         Assert.True(Play.Shows("label 3"));
+
+        Play.Gui.coins_available = 10;
+        Engine.Quit();
+        AgeSave(26 * 60);
+        Play.Boot(samePrefs: true);
+        Assert.Equal(40, Play.Gui.coins_available);
 
         Play.Gui.coins_available = 40;
         Engine.Quit();

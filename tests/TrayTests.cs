@@ -10,6 +10,13 @@ public class TrayTests
         return Play.Tray.coin_popup.GetComponent<GUITexture>().texture.name;
     }
 
+    // The special coins on the board.
+    static GameObject[] Specials()
+    {
+        return new[] { "BonusCoin", "BonusXP15", "BonusXp30", "CoinGift", "CoinShower", "CoinWalls", "GiantCoin" }
+            .SelectMany(GameObject.FindGameObjectsWithTag).Where(c => c.transform.position.z > -17).ToArray();
+    }
+
     [Fact]
     public void ACoinWonAddsACoinAndOneToTheLevelProgress()
     {
@@ -127,7 +134,7 @@ public class TrayTests
     }
 
     [Fact]
-    public void EachCoinShowerWonDropsSevenGoldCoins()
+    public void EachCoinShowerWonDropsSevenGoldCoinsAndNowAndThenASpecialCoinOntoTheBoard()
     {
         GUIManager gui = Play.Game();
         int coins = Play.Count("Coin");
@@ -137,5 +144,39 @@ public class TrayTests
 
         Play.Win(gui.coin_shower_coin_prefab);
         Assert.Equal(coins + 14, Play.Count("Coin"));
+
+        for (int i = 0; i < 20 && Specials().Length == 0; i++)
+        {
+            Play.Win(gui.coin_shower_coin_prefab);
+        }
+        Assert.Equal(20, Specials().Single().transform.position.y);
+    }
+
+    [Fact]
+    public void ACoinGiftWonDropsASilverCoinUnderItsOwnEffect()
+    {
+        GUIManager gui = Play.Game();
+        Play.Win(gui.coin_gift_coin_prefab);
+
+        GameObject silver = GameObject.FindGameObjectsWithTag("BonusCoin").Single(c => c.transform.position.y == 10);
+        GameObject effect = GameObject.FindGameObjectsWithTag("Untagged").Single(e => e.transform.parent == silver.transform);
+        Assert.Equal(silver.transform.position, effect.transform.position);
+    }
+
+    [Fact]
+    public void ABonusCoinWonMakesNoSecondSpecialCoinWhileOneIsOnTheBoard()
+    {
+        GUIManager gui = Play.Game();
+        Play.Put(gui.bonusxp15_coin_prefab, 5, 15);
+        GameObject dropped = Play.Put(gui.gold_coin_prefab, -5, 15);
+
+        for (int i = 0; i < 10; i++)
+        {
+            Play.Win(gui.bonus_coin_prefab);
+            Engine.Wait(3.5f);
+        }
+
+        Assert.Single(Specials());
+        Assert.True(dropped);
     }
 }

@@ -26,7 +26,7 @@ public class Coin_Destroyer : MonoBehaviour
         {
             GUI_Manager_ref.shake_power_meter_incrementer += UnityEngine.Random.Range(0.5f, 1.5f);
         }
-        else if (GUI_Manager_ref.shake_power_meter_incrementer <= 220 && sw <= 960)
+        else if (GUI_Manager_ref.shake_power_meter_incrementer <= 220 && sw > 320 && sw <= 960)
         {
             GUI_Manager_ref.shake_power_meter_incrementer += UnityEngine.Random.Range(0.5f, 1.5f);
         }

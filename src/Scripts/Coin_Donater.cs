@@ -96,7 +96,7 @@ public class Coin_Donater : MonoBehaviour
         {
             GUI_Manager_ref.shake_power_meter_incrementer = GUI_Manager_ref.shake_power_meter_incrementer + UnityEngine.Random.Range(0.5f, 1.5f);
         }
-        else if (GUI_Manager_ref.shake_power_meter_incrementer <= 220 && sw <= 960)
+        else if (GUI_Manager_ref.shake_power_meter_incrementer <= 220 && sw > 320 && sw <= 960)
         {
             GUI_Manager_ref.shake_power_meter_incrementer = GUI_Manager_ref.shake_power_meter_incrementer + UnityEngine.Random.Range(0.5f, 1.5f);
         }
@@ -205,10 +205,10 @@ public class Coin_Donater : MonoBehaviour
 
             i = 0;
             local_gift_position = new Vector3(UnityEngine.Random.Range(-9.797926f, 10.368f), 20, UnityEngine.Random.Range(-16.83576f, 10.05223f));
-            parent_GameObject = (GameObject)UnityEngine.Object.Instantiate(SilverBigCoin, new Vector3(UnityEngine.Random.Range(-9.797926f, 10.368f), 10, UnityEngine.Random.Range(-16.83576f,
-            10.05223f)), Quaternion.identity);
+            parent_GameObject = (GameObject)UnityEngine.Object.Instantiate(SilverBigCoin, new Vector3(local_gift_position.x, 10, local_gift_position.z), Quaternion.identity);
             StartCoroutine(sound_manager.Play_Respective_Sound(9));
             child_GameObject = (GameObject)UnityEngine.Object.Instantiate(prizes_effect, new Vector3(local_gift_position.x, 10, local_gift_position.z), Quaternion.identity);
+            child_GameObject.transform.parent = parent_GameObject.transform;
         }
         else if (collInfo.gameObject.tag == "CoinShower")
         {
@@ -239,6 +239,7 @@ public class Coin_Donater : MonoBehaviour
                     child_GameObject.transform.parent = parent_GameObject.transform;
                 }
 
+                specialCoinRunTimeTransform = new Vector3(UnityEngine.Random.Range(-9.797926f, 10.368f), 20, UnityEngine.Random.Range(-16.83576f, 10.05223f));
                 UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                 StartCoroutine(sound_manager.Play_Respective_Sound(15));
                 UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -815,9 +816,9 @@ public class Coin_Donater : MonoBehaviour
                     {
                         specialCoinRunTimeGameObject = GoldCoin_Main;
                         specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                        if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                        if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                         {
+                            UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                             UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                             StartCoroutine(sound_manager.Play_Respective_Sound(15));
                             UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -834,9 +835,9 @@ public class Coin_Donater : MonoBehaviour
                     {
                         specialCoinRunTimeGameObject = GoldCoin_Main;
                         specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                        if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                        if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                         {
+                            UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                             UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                             StartCoroutine(sound_manager.Play_Respective_Sound(15));
                             UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -869,9 +870,9 @@ public class Coin_Donater : MonoBehaviour
                     {
                         specialCoinRunTimeGameObject = GoldCoin_Main;
                         specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                        if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                        if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                         {
+                            UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                             UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                             StartCoroutine(sound_manager.Play_Respective_Sound(15));
                             UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -926,9 +927,9 @@ public class Coin_Donater : MonoBehaviour
                     {
                         specialCoinRunTimeGameObject = GoldCoin_Main;
                         specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                        if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                        if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                         {
+                            UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                             UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                             StartCoroutine(sound_manager.Play_Respective_Sound(15));
                             UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -956,9 +957,9 @@ public class Coin_Donater : MonoBehaviour
                     {
                         specialCoinRunTimeGameObject = GoldCoin_Main;
                         specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                        if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                        if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                         {
+                            UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                             UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                             StartCoroutine(sound_manager.Play_Respective_Sound(15));
                             UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -987,10 +988,10 @@ public class Coin_Donater : MonoBehaviour
                 {
                     specialCoinRunTimeGameObject = GoldCoin_Main;
                     specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                    UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                    if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("CoinGift(Clone)") ||
-                    !GameObject.Find("CoinShower(Clone)") || !GameObject.Find("CoinWalls(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                    if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("CoinGift(Clone)") &&
+                    !GameObject.Find("CoinShower(Clone)") && !GameObject.Find("CoinWalls(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                     {
+                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                         UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                         StartCoroutine(sound_manager.Play_Respective_Sound(15));
                         UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -1033,10 +1034,10 @@ public class Coin_Donater : MonoBehaviour
                 {
                     specialCoinRunTimeGameObject = GoldCoin_Main;
                     specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                    UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                    if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("CoinGift(Clone)") ||
-                    !GameObject.Find("CoinShower(Clone)") || !GameObject.Find("CoinWalls(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                    if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("CoinGift(Clone)") &&
+                    !GameObject.Find("CoinShower(Clone)") && !GameObject.Find("CoinWalls(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                     {
+                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                         UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                         StartCoroutine(sound_manager.Play_Respective_Sound(15));
                         UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);
@@ -1080,10 +1081,10 @@ public class Coin_Donater : MonoBehaviour
                 {
                     specialCoinRunTimeGameObject = GoldCoin_Main;
                     specialCoinRunTimeTransform = specialCoinRunTimeGameObject.transform.position;
-                    UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
-                    if (!GameObject.Find("BonusCoin(Clone)") || !GameObject.Find("BonusXp15(Clone)") || !GameObject.Find("BonusXp30(Clone)") || !GameObject.Find("CoinGift(Clone)") ||
-                    !GameObject.Find("CoinShower(Clone)") || !GameObject.Find("CoinWalls(Clone)") || !GameObject.Find("GiantCoin(Clone)"))
+                    if (!GameObject.Find("BonusCoin(Clone)") && !GameObject.Find("BonusXp15(Clone)") && !GameObject.Find("BonusXp30(Clone)") && !GameObject.Find("CoinGift(Clone)") &&
+                    !GameObject.Find("CoinShower(Clone)") && !GameObject.Find("CoinWalls(Clone)") && !GameObject.Find("GiantCoin(Clone)"))
                     {
+                        UnityEngine.Object.Destroy(specialCoinRunTimeGameObject);
                         UnityEngine.Object.Instantiate(runtimeSpecalCoins[UnityEngine.Random.Range(0, 7)], specialCoinRunTimeTransform, Quaternion.identity);
                         StartCoroutine(sound_manager.Play_Respective_Sound(15));
                         UnityEngine.Object.Instantiate(prizes_effect, specialCoinRunTimeTransform, Quaternion.identity);

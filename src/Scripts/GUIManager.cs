@@ -202,7 +202,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
             oldDate = System.DateTime.FromBinary(System.Convert.ToInt64(UnityEngine.PlayerPrefs.GetString("sysString")));
             System.TimeSpan timeSpan = currentDate.Subtract(oldDate);
             string[] timeParts = timeSpan.ToString().Split(new char[]{':'});
-            time_bonus_coin = (int)((UnityScript.Lang.UnityBuiltins.parseFloat(timeParts[0]) * 60 + UnityScript.Lang.UnityBuiltins.parseFloat(timeParts[1])) / 9);
+            time_bonus_coin = (int)(((int)timeSpan.TotalHours * 60 + UnityScript.Lang.UnityBuiltins.parseFloat(timeParts[1])) / 9);
             UnityEngine.PlayerPrefs.DeleteKey("sysString");
         }
         purchase_message = true;
@@ -393,7 +393,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
             size_of_level_container = UnityEngine.PlayerPrefs.GetFloat("Size_of_level_container");
             UnityEngine.PlayerPrefs.DeleteKey("Size_of_level_container");
             level_meter_incrementer = UnityEngine.PlayerPrefs.GetFloat("level_meter_incrementer");
-            UnityEngine.PlayerPrefs.DeleteKey("Level_Meter_Incrementer");
+            UnityEngine.PlayerPrefs.DeleteKey("level_meter_incrementer");
             level_bucket = UnityEngine.PlayerPrefs.GetFloat("Level_bucket");
             UnityEngine.PlayerPrefs.DeleteKey("Level_bucket");
             shake_power_meter_incrementer = UnityEngine.PlayerPrefs.GetFloat("Shake_Power");
@@ -1223,7 +1223,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                             checkInternet = true;
                         }
                     }
-                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 1.9f, sh / 3.8f, sw / 2.5f, sh / 5), string.Empty, UnityEngine.GUIStyle.none))
+                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(sw / 1.9f, sh / 3.8f, sw / 2.5f, sh / 8), string.Empty, UnityEngine.GUIStyle.none))
                     {
                         if (UnityEngine.Application.internetReachability != UnityEngine.NetworkReachability.NotReachable)
                         {
@@ -1740,7 +1740,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                                         {
                                             if (Index == 4)
                                             {
-                                                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 100, sh / 1.38f, sw / 1.02f, sh / 6), bonus_Text_texture[0]);
+                                                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw / 100, sh / 1.38f, sw / 1.02f, sh / 6), bonus_Text_texture[10]);
                                             }
                                         }
                                     }
@@ -2456,7 +2456,7 @@ public class GUIManager : UnityEngine.MonoBehaviour {
                 canSellTheGift = false;
                 SellTheObject(coin_bonus);
             }
-            if (coins_available < regen_limit)
+            if (coins_available < regen_limit && UnityEngine.Event.current.type == UnityEngine.EventType.Repaint)
             {
                 Timer();
             }

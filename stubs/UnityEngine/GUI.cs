@@ -43,6 +43,20 @@ namespace UnityEngine
     {
     }
 
+    public enum EventType
+    {
+        Repaint
+    }
+
+    // The event OnGUI is called for. The stand-in calls OnGUI once a frame, to draw and to take the
+    // frame's click at once: always a repaint.
+    public class Event
+    {
+        public static Event current = new Event();
+
+        public EventType type = EventType.Repaint;
+    }
+
     public static class GUI
     {
         // The click of this frame, in GUI coordinates (origin top-left), until a control takes it.
